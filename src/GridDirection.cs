@@ -1,0 +1,2 @@
+// Relative to where the mover faces, in clockwise order.
+public enum GridDirection { Forward, Right, Backward, Left }
