@@ -1,0 +1,3 @@
+public class CharacterClass {
+    public bool ImmuneToStun;
+}
