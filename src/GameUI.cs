@@ -1,0 +1,5 @@
+public static class GameUI {
+    public static string FormatCreatureName(Creature creature) {
+        return creature.Name;
+    }
+}

@@ -1,0 +1,2 @@
+[System.Flags]
+public enum StatusEffects { Stun = 1 }
