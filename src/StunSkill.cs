@@ -4,16 +4,16 @@ using System.Collections.Generic;
 // Skill to Stun Target
 public class StunSkill : Skill {
     public Transform Action = null;
-    public int StunTime;
+    public int StunTime = 100;
     public int StunTimePerLevel = 0;
     public Skill StatusEffect = null;   // Status Effect Skill to take effect on target
 
     public override void Execute(BattleManager manager, int skillLevel, Creature executor, List<Creature> targets) {
         base.Execute(manager, skillLevel, executor, targets);
         
-        // The delay is 100 plus StunTimePerLevel per level, so a per-level value of 20 at level 3
-        // gives 160.
-        int TotalStun = 100 + StunTimePerLevel * skillLevel;
+        // The delay is StunTime plus StunTimePerLevel per level, so a per-level value of 20 at level 3
+        // gives 160 with the default StunTime.
+        int TotalStun = StunTime + StunTimePerLevel * skillLevel;
 
         foreach (Creature creature in targets) {
             // Immune targets get no delay, status buff, stun message or visual effect.

@@ -47,11 +47,12 @@ public class BattleTests {
         foreach (Creature c in new[] { orc, golem, hero })
             battle.AddEvent(new BattleEventMessage(c, c.Name + " acts", Color.red), -1);
 
-        new StunSkill { StatusEffect = battle.StunStatusSkill }.Execute(battle, 1, hero, new List<Creature> { orc, golem });
+        battle.DelayAllCommands(hero, 50);
+        new StunSkill { StatusEffect = battle.StunStatusSkill, StunTime = 1 }.Execute(battle, 1, hero, new List<Creature> { orc, golem });
         battle.HandlePostAttack(orc, hero, null);
         battle.gameObject.SendMessage("Update");
 
-        Assert.Equal(new[] { "Hero stuns Orc", "Golem cannot be stunned", "Golem acts", "Hero acts", "Orc acts" }, MessageLog.Messages);
+        Assert.Equal(new[] { "Hero stuns Orc", "Golem cannot be stunned", "Golem acts", "Orc acts", "Hero acts" }, MessageLog.Messages);
         Assert.False(golem.HasBuff(battle.StunStatusSkill));
     }
 
