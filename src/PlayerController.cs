@@ -23,7 +23,7 @@ public class PlayerController : MonoBehaviour {
         public UserAction(UserActions actionType){
             action = actionType;
         }
-        public PlayerController.UserActions action;
+        public UserActions action;
         public GridDirection position;
         public int rotation;
     }
