@@ -10,7 +10,7 @@ public class PlayerController : MonoBehaviour {
     /// </summary>
     public void ActMove(GridDirection dir){
         m_nextAction = new UserAction(UserActions.Move);
-        m_nextAction.position = dir;
+        m_nextAction.direction = dir;
     }
     public void ActTurn(int rot){
         m_nextAction = new UserAction(UserActions.Turn);
@@ -24,7 +24,7 @@ public class PlayerController : MonoBehaviour {
             action = actionType;
         }
         public UserActions action;
-        public GridDirection position;
+        public GridDirection direction;
         public int rotation;
     }
 
@@ -63,7 +63,7 @@ public class PlayerController : MonoBehaviour {
                 case UserActions.Idle:
                     break;
                 case UserActions.Move:
-                    m_mover.MoveTo(m_nextAction.position);
+                    m_mover.MoveTo(m_nextAction.direction);
                     break;
                 case UserActions.Turn:
                     m_mover.Turn(m_nextAction.rotation);
